@@ -1,0 +1,46 @@
+using System;
+using Resto.Front.Api;
+using Serilog.Core;
+using Serilog.Events;
+using ILogger = Serilog.ILogger;
+
+namespace Plugin.Extension.LogEventSinks
+{
+    /// <summary>
+    /// Serilog sink that forwards each event to the till's own log, so plugin messages appear
+    /// alongside host messages.
+    /// </summary>
+    public class IikoSink : ILogEventSink
+    {
+        private readonly IFormatProvider _formatProvider;
+
+        public IikoSink(IFormatProvider formatProvider)
+        {
+            _formatProvider = formatProvider;
+        }
+
+        public void Emit(LogEvent logEvent)
+        {
+            var logEventMessage = logEvent.RenderMessage(_formatProvider);
+            switch (logEvent.Level)
+            {
+                // The order of these cases matters: the guarded Error case must come before the
+                // plain one, or exceptions would be dropped.
+                case LogEventLevel.Error when logEvent.Exception != null:
+                    PluginContext.Log.Error(logEventMessage, logEvent.Exception);
+                    break;
+                case LogEventLevel.Error:
+                    PluginContext.Log.Error(logEventMessage);
+                    break;
+                case LogEventLevel.Information:
+                    PluginContext.Log.Info(logEventMessage);
+                    break;
+                // Verbose, Debug, Warning and Fatal all land here, so Fatal is logged only as a
+                // warning.
+                default:
+                    PluginContext.Log.Warn(logEventMessage);
+                    break;
+            }
+        }
+    }
+}
