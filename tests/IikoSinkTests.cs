@@ -36,10 +36,12 @@ namespace Plugin.Extension.Tests
                 logger.Warning("w");
                 logger.Error("e");
                 logger.Error(exception, "ex");
+                logger.Fatal("f");
+                logger.Fatal(exception, "fx");
             });
 
             var n = Environment.NewLine;
-            Assert.Equal($"WARN v{n}WARN d{n}INFO i 7{n}WARN w{n}ERROR e{n}ERROR ex{n}{exception}{n}", hostLog);
+            Assert.Equal($"WARN v{n}WARN d{n}INFO i 7{n}WARN w{n}ERROR e{n}ERROR ex{n}{exception}{n}ERROR f{n}ERROR fx{n}{exception}{n}", hostLog);
         }
 
         [Fact]

@@ -24,19 +24,20 @@ namespace Plugin.Extension.LogEventSinks
             var logEventMessage = logEvent.RenderMessage(_formatProvider);
             switch (logEvent.Level)
             {
-                // The order of these cases matters: the guarded Error case must come before the
-                // plain one, or exceptions would be dropped.
+                // The order of these cases matters: the guarded Error and Fatal cases must come
+                // before the plain ones, or exceptions would be dropped.
                 case LogEventLevel.Error when logEvent.Exception != null:
+                case LogEventLevel.Fatal when logEvent.Exception != null:
                     PluginContext.Log.Error(logEventMessage, logEvent.Exception);
                     break;
                 case LogEventLevel.Error:
+                case LogEventLevel.Fatal:
                     PluginContext.Log.Error(logEventMessage);
                     break;
                 case LogEventLevel.Information:
                     PluginContext.Log.Info(logEventMessage);
                     break;
-                // Verbose, Debug, Warning and Fatal all land here, so Fatal is logged only as a
-                // warning.
+                // Verbose, Debug and Warning land here.
                 default:
                     PluginContext.Log.Warn(logEventMessage);
                     break;
